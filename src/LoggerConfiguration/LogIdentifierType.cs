@@ -1,0 +1,6 @@
+namespace CentralManagement.Models.LoggerConfiguration
+{
+    class LogIdentifierType
+    {
+    }
+}
