@@ -23,6 +23,7 @@ namespace CentralManagement.Models
         /// Ignored in JSON to break the cycle with the script's machine list.
         /// </summary>
         [JsonIgnore]
+        [ForeignKey("RisMonitoringScriptKey")]
         public virtual RisMonitoringSiteScript RisMonitoringSiteScript { get; set; }
     }
 }

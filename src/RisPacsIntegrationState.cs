@@ -13,9 +13,13 @@ namespace CentralManagement.Models
     [Table("RIS_PACS_INTEG_STATE")]
     public class RisPacsIntegrationState
     {
+        public RisPacsIntegrationState()
+        {
+
+        }
+
         /// <summary>
-        /// The only constructor takes arguments, so any tool that needs a parameterless constructor
-        /// cannot create this type.
+        /// The action argument is assigned through ActionEnum, so Action always holds a valid name.
         /// </summary>
         public RisPacsIntegrationState(string machineName, string machineIp, ComponentActionsEnum action, DateTime actionTime, string userAccount)
         {
