@@ -30,9 +30,8 @@ namespace CentralManagement.Models
         public long AuthLevelKey { get; set; }
 
         /// <summary>
-        /// Required on a nullable key, so validation rejects a null group even when UserKey is set.
+        /// Null when the assignment is granted to a user through UserKey.
         /// </summary>
-        [Required]
         public long? UserGroupKey { get; set; }
 
         public long? UserKey { get; set; }

@@ -25,7 +25,7 @@ namespace CentralManagement.Models
             this.PropertyName = PropertyName;
         }
 
-        [Key]
+        [Key, DatabaseGenerated(DatabaseGeneratedOption.None)]
         public long MonitoringThresholdKey { get; set; }
 
         [Required]

@@ -33,16 +33,13 @@ namespace CentralManagement.Models.Tests
         {
             var item = new AuthItem { Name = "EditReports", Description = "Edit reports", Active = "Y", AuthItemFlag = "N", LastUpdated = DateTime.Today };
             var level = new AuthLevel { LevelCode = "FULL", Active = "Y", ObjCode = 1, LastUpdated = DateTime.Today };
-            var assignment = new AuthAssignment { AuthItemKey = 1, AuthLevelKey = 1, UserGroupKey = 2, LastUpdated = DateTime.Today };
+            var assignment = new AuthAssignment { AuthItemKey = 1, AuthLevelKey = 1, UserKey = 5, LastUpdated = DateTime.Today };
             Assert.Empty(ClientAndPacsStateTests.Validate(item).Concat(ClientAndPacsStateTests.Validate(level)).Concat(ClientAndPacsStateTests.Validate(assignment)));
 
             item.Description = null;
             level.LevelCode = "";
-            assignment.UserGroupKey = null;
-            assignment.UserKey = 5;
             Assert.Equal("Description", ClientAndPacsStateTests.Validate(item).Single().MemberNames.Single());
             Assert.Equal("LevelCode", ClientAndPacsStateTests.Validate(level).Single().MemberNames.Single());
-            Assert.Equal("UserGroupKey", ClientAndPacsStateTests.Validate(assignment).Single().MemberNames.Single());
         }
     }
 }

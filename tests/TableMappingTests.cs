@@ -74,6 +74,13 @@ namespace CentralManagement.Models.Tests
         }
 
         [Fact]
+        public void ThresholdKeyIsStoredAsTheCallerSetsIt()
+        {
+            var key = Metadata.GetItems<EntityType>(DataSpace.SSpace).Single(e => e.Name == nameof(RisMonitoringThreshold)).KeyMembers.Single();
+            Assert.Equal(StoreGeneratedPattern.None, ((EdmProperty)key).StoreGeneratedPattern);
+        }
+
+        [Fact]
         public void TaskScheduleLinksToItsTaskThroughTaskKey()
         {
             Assert.Equal("AppServTaskSchedule.TaskKey", LinkKey(nameof(AppServTaskSchedule), nameof(AppServTask)));
