@@ -9,7 +9,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 3: client state validation and the PACS integration state's JSON.
+    /// Client state validation and the PACS integration state's JSON.
     /// </summary>
     public class ClientAndPacsStateTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 4: a logger setting with its appenders goes to JSON by names and without a loop.
+    /// A logger setting with its appenders goes to JSON by names and without a loop.
     /// </summary>
     public class LoggerSettingsTests
     {

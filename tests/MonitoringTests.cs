@@ -5,7 +5,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 5: monitoring scripts go to JSON without a loop, and results point at their scripts.
+    /// Monitoring scripts go to JSON without a loop, and results point at their scripts.
     /// </summary>
     public class MonitoringTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 8: an OData reply reads into its envelope, and each item into a model.
+    /// An OData reply reads into its envelope, and each item into a model.
     /// </summary>
     public class ODataTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 6: users go to JSON with their groups, and permission rows are checked by [Required].
+    /// Users go to JSON with their groups, and permission rows are checked by [Required].
     /// </summary>
     public class PermissionsTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace CentralManagement.Models.Tests
 {
     /// <summary>
-    /// Job 2: server state, drives and components keep their enum values as names.
+    /// Server state, drives and components keep their enum values as names.
     /// </summary>
     public class ServerStateTests
     {
